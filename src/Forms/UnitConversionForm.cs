@@ -53,14 +53,15 @@ namespace Common.Forms {
 		}
 
 		private void PopulateUnitType() {
+			int index = cmbUnitType.SelectedIndex;
 			cmbUnitType.Items.Clear();
 			cmbUnitType.Items.AddRange(AllUnits.Instance.GetAllUnitTypes());
-			if (cmbUnitType.Items.Count > 0) cmbUnitType.SelectedIndex = 0;
+			if (cmbUnitType.Items.Count > 0) cmbUnitType.SelectedIndex = index < cmbUnitType.Items.Count ? Math.Max(index, 0) : 0;
 		}
 
 		private void PopulateUnitContext() {
 			// When the units file changes, it is parsed again and the unit-type list is rebuilt.
-			// Rebuilding selects index 0, so the user's type choice is lost.
+			// Rebuilding keeps the user's type choice where the new list still has that index.
 			if (AllUnits.Instance.UnitFileChanged) {
 				AllUnits.Instance.UnitFileChanged = false;
 				AllUnits.Instance.ParseUnits();
