@@ -59,7 +59,10 @@ namespace Common.Tests {
 		[Fact]
 		public void DropDownIsAsWideAsTheWidestOfTheFirstFiftyItems() {
 			ImageComboBox combo = Combo("Short", new string('W', 60));
+			bool raised = false;
+			combo.DropDown += delegate { raised = true; };
 			Assert.True(DroppedDownWidth(combo) > 100);
+			Assert.True(raised);
 
 			string[] texts = new string[51];
 			for (int i = 0; i < 50; i++) texts[i] = "A";

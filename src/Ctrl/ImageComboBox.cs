@@ -53,6 +53,7 @@ namespace Common.Ctrl {
 				_fittedWidth = GetFittedWidth(50);
 			}
 			this.DropDownWidth = _fittedWidth;
+			base.OnDropDown(e);
 		}
 
 		protected int GetFittedWidth() {
@@ -66,14 +67,19 @@ namespace Common.Ctrl {
 			if (maxItems == -1) maxItems = Items.Count;
 			int dropDownWidth = this.Width;
 
-			Graphics g = this.CreateGraphics();
-			int width;
-			foreach (ImageComboBoxItem item in Items) {
-				width = item.GetRequiredWidth(g, this.Font);
-				if (width > dropDownWidth) dropDownWidth = width;
-				// The counter is decremented after each item, so exactly maxItems items are
-				// measured.
-				if (--maxItems <= 0) break;
+			using (Graphics g = this.CreateGraphics()) {
+				int width;
+				// Items of any other type are skipped, as in OnDrawItem, but still count.
+				foreach (object obj in Items) {
+					ImageComboBoxItem item = obj as ImageComboBoxItem;
+					if (item != null) {
+						width = item.GetRequiredWidth(g, this.Font);
+						if (width > dropDownWidth) dropDownWidth = width;
+					}
+					// The counter is decremented after each item, so exactly maxItems items are
+					// measured.
+					if (--maxItems <= 0) break;
+				}
 			}
 			return dropDownWidth;
 		}
@@ -128,10 +134,11 @@ namespace Common.Ctrl {
 		}
 
 		public virtual void Draw(DrawItemEventArgs e) {
-			StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
-			sf.LineAlignment = StringAlignment.Center;
-			using (SolidBrush brush = new SolidBrush(e.ForeColor)) {
-				e.Graphics.DrawString(_data.ToString(), e.Font, brush, e.Bounds, sf);
+			using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap)) {
+				sf.LineAlignment = StringAlignment.Center;
+				using (SolidBrush brush = new SolidBrush(e.ForeColor)) {
+					e.Graphics.DrawString(_data.ToString(), e.Font, brush, e.Bounds, sf);
+				}
 			}
 		}
 	}
