@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Text;
 
 namespace Common.Ctrl {
 	/// <summary>
@@ -130,7 +129,7 @@ namespace Common.Ctrl {
 		}
 
 		public virtual int GetRequiredWidth(Graphics g, Font f) {
-			return ((SizeF)g.MeasureString(_data.ToString(), f)).ToSize().Width;
+			return g.MeasureString(_data.ToString(), f).ToSize().Width;
 		}
 
 		public virtual void Draw(DrawItemEventArgs e) {
@@ -163,7 +162,7 @@ namespace Common.Ctrl {
 
 		public override int GetRequiredWidth(Graphics g, Font f) {
 			// The 20 pixels cover the swatch, whose text starts at x = 20 in Draw.
-			return ((SizeF)g.MeasureString(this.Text, f)).ToSize().Width + 20;
+			return g.MeasureString(this.Text, f).ToSize().Width + 20;
 		}
 
 		public override void Draw(DrawItemEventArgs e) {
