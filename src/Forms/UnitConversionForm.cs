@@ -19,7 +19,7 @@ namespace Common.Forms {
 			cmbUnitType.Items.Clear();
 			cmbUnitType.Items.AddRange(AllUnits.Instance.GetAllUnitTypes());
 
-			 lvwDest.View = View.Details;
+			lvwDest.View = View.Details;
 			lvwDest.Columns.Add("Unit", 150);
 			lvwDest.Columns.Add("Value", -2);
 			lvwDest.AllowDrop = false;
